@@ -151,7 +151,7 @@ public static class Program {
 			line += ", text \"" + text.text + "\"";
 		}
 		if (image) {
-			line += ", fill " + image.fillAmount.ToString ("0.##", CultureInfo.InvariantCulture);
+			line += ", fill " + image.fillAmount.ToString ("0.##", CultureInfo.InvariantCulture) + (image.enabled ? "" : " (hidden)");
 		}
 		Engine.Print (line);
 	}

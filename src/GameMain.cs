@@ -687,8 +687,9 @@ public class GameMain : MonoBehaviour {
 				lv115Pickcam.SetActive (true);
 			
 			}
-			// Level 16 turns on no pickup camera here, but the shared camOff below still runs.
 			if (MainMenu.i == 16) {
+
+				lvl16Pickcam.SetActive (true);
 
 			}
 
@@ -967,7 +968,7 @@ public class GameMain : MonoBehaviour {
 		// stored total. For example, 250 becomes 350, and that value is saved.
 		savecoin += coin;
 		PlayerPrefs.SetInt ("coins", savecoin);
-		cointext.text = "" + savecoin + this;
+		cointext.text = "" + savecoin;
 		complete.SetActive (true);
 		Sound.SetActive (false);
 
@@ -1110,18 +1111,15 @@ public class GameMain : MonoBehaviour {
 	{
 
 		// minute starts as the whole minutes of the starting time and drops by one each time the
-		// remaining seconds land on a multiple of 60. For example, 190 gives minute 3; at 180 it
-		// becomes 2 and the display reads "02:00".
+		// remaining seconds pass below a multiple of 60. For example, 190 gives minute 3; at 180
+		// the display reads "03:00" and at 179 "02:59".
 		int minute = time / 60;
 		while (time > 0) {
 			time -= 1;
-			if (time % 60 == 0) {
+			if (time % 60 == 59) {
 				minute -= 1;
 			}
-			// At exactly 60 remaining seconds this branch is skipped, so the else prints the raw
-			// count. minute has already dropped to 0 by then, so the display reads "00:60" for one
-			// tick.
-			if (time > 60) {
+			if (time >= 60) {
 
 				// The expression time - (time / 60) * 60 is time % 60 written with integer
 				// division. A seconds value of 9 or less gets a leading zero, so 125 shows
@@ -1189,6 +1187,9 @@ public class GameMain : MonoBehaviour {
 
 		lv110Pickcam.SetActive (false);
 		lv110DropCam.SetActive (false);
+
+		lv111Pickcam.SetActive (false);
+		lv111DropCam.SetActive (false);
 				
 		lv112Pickcam.SetActive (false);
 		lv112DropCam.SetActive (false);
