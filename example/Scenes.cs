@@ -10,9 +10,35 @@ static class Scenes {
 
 	public static void Register () {
 		Engine.AddScene ("Loading menu", () => { });
-		Engine.AddScene ("Main Menu", () => { });
+		Engine.AddScene ("Main Menu", MainMenuScene);
 		Engine.AddScene ("Gameplay", Gameplay);
-		Engine.AddScene ("Showroom", () => { });
+		Engine.AddScene ("Showroom", Showroom);
+	}
+
+	static T Widget<T> (string name) where T : Component, new() {
+		return new GameObject (name).AddComponent<T> ();
+	}
+
+	static void MainMenuScene () {
+		new GameObject ("AdView").AddComponent<AdViewTest> ();
+		NativeAdTest_Right.FacebookNativeIdRight = "NATIVE_AD_PLACEMENT_ID";
+		NativeAdTest_Right panel = Widget<NativeAdTest_Right> ("NativeAdRight");
+		panel.title = Widget<Text> ("title");
+		panel.socialContext = Widget<Text> ("socialContext");
+		panel.status = Widget<Text> ("status");
+		panel.callToAction = Widget<Text> ("callToAction");
+		panel.coverImage = Widget<Image> ("coverImage");
+		panel.iconImage = Widget<Image> ("iconImage");
+		panel.callToActionButton = Widget<Button> ("callToActionButton");
+	}
+
+	static void Showroom () {
+		new GameObject ("Banners").AddComponent<Banners> ();
+		GameObject model = Make ("CarModel", "Untagged", new Vector3 (0, 0, 0));
+		AdCamera camera = Widget<AdCamera> ("Camera");
+		camera.transform.position = new Vector3 (0, 2, -6);
+		camera.target = model;
+		camera.touchPad = Widget<SimpleTouchPad> ("TouchPad");
 	}
 
 	static GameObject Make (string name, string tag, Vector3 position, bool active = true) {
