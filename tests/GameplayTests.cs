@@ -9,11 +9,11 @@ public class GameplayTests {
 	static readonly string[] Pickup = { "level 5", "car 2", "load Gameplay", "wait 0.1", "enter checkpoint", "wait 1.1" };
 
 	static bool On (string name) {
-		return Host.Find (name).activeSelf;
+		return Program.Find (name).activeSelf;
 	}
 
 	static float Yaw (string name) {
-		return Host.Find (name).transform.rotation.eulerAngles.y;
+		return Program.Find (name).transform.rotation.eulerAngles.y;
 	}
 
 	[Fact]
@@ -25,7 +25,7 @@ public class GameplayTests {
 		Assert.False (On ("car1"));
 		Assert.True (RCC_Settings.Instance.useAccelerometerForSteering);
 		Assert.False (RCC_Settings.Instance.useSteeringWheelForSteering);
-		Assert.Equal ("(360, -10.96, 486)", Host.Find ("car2").transform.position.ToString ());
+		Assert.Equal ("(360, -10.96, 486)", Program.Find ("car2").transform.position.ToString ());
 		Assert.Equal (280.2, Yaw ("car2"), 1);
 		Assert.Contains ("TimeDisplay shows 02:51", output);
 	}
@@ -45,7 +45,7 @@ public class GameplayTests {
 		Host.Fresh ("level 5", "car 2", "load Gameplay", "wait 172.5");
 		int ads = AdsManager.Instance.fullScreenAds;
 
-		Assert.Equal ("00:00", Host.Find ("TimeDisplay").GetComponent<Text> ().text);
+		Assert.Equal ("00:00", Program.Find ("TimeDisplay").GetComponent<Text> ().text);
 		Assert.False (On ("Fail"));
 		Host.Run ("wait 2");
 		Assert.True (On ("Fail"));
@@ -69,28 +69,28 @@ public class GameplayTests {
 	[Fact]
 	public void Coin_text_shows_the_saved_coins () {
 		Host.Fresh ("pref coins 75", "level 3", "car 1", "load Gameplay", "wait 0.1");
-		Assert.Equal ("75", Host.Find ("cointext").GetComponent<Text> ().text);
+		Assert.Equal ("75", Program.Find ("cointext").GetComponent<Text> ().text);
 
 		Host.Run ("pref coins 80", "wait 0.1");
-		Assert.Equal ("80", Host.Find ("cointext").GetComponent<Text> ().text);
+		Assert.Equal ("80", Program.Find ("cointext").GetComponent<Text> ().text);
 	}
 
 	[Fact]
 	public void Pickup_fills_the_bar_then_the_passengers_walk_to_the_car () {
 		Host.Fresh (Pickup);
 
-		Assert.True (Host.Find ("car2").GetComponent<Rigidbody> ().isKinematic);
+		Assert.True (Program.Find ("car2").GetComponent<Rigidbody> ().isKinematic);
 		Assert.True (On ("lv15Pickcam"));
 		Assert.False (On ("A") || On ("checkpoint"));
-		Assert.True (Host.Find ("C1P").GetComponent<Animator> ().GetBool ("walk"));
+		Assert.True (Program.Find ("C1P").GetComponent<Animator> ().GetBool ("walk"));
 		Assert.Equal (270, Yaw ("C1P"), 1);
 		Host.Run ("wait 3", "enter C1P");
 		Assert.False (On ("lv15Pickcam") || On ("C1P"));
-		Assert.True (Host.Find ("C2P").GetComponent<Animator> ().GetBool ("walk"));
+		Assert.True (Program.Find ("C2P").GetComponent<Animator> ().GetBool ("walk"));
 		Host.Run ("enter C2P", "wait 5");
 		Assert.False (On ("C2P"));
 		Assert.True (On ("psnger"));
-		Assert.False (Host.Find ("car2").GetComponent<Rigidbody> ().isKinematic);
+		Assert.False (Program.Find ("car2").GetComponent<Rigidbody> ().isKinematic);
 	}
 
 	[Theory]
@@ -107,11 +107,11 @@ public class GameplayTests {
 	[Fact]
 	public void Leaving_the_checkpoint_early_empties_the_bar_and_picks_nobody_up () {
 		Host.Fresh ("level 5", "car 2", "load Gameplay", "wait 0.1", "enter checkpoint", "wait 0.5", "exit checkpoint");
-		Assert.Equal (0, Host.Find ("prk").GetComponent<Image> ().fillAmount);
+		Assert.Equal (0, Program.Find ("prk").GetComponent<Image> ().fillAmount);
 
 		Host.Run ("wait 1");
 		Assert.True (On ("A") && On ("checkpoint"));
-		Assert.False (Host.Find ("car2").GetComponent<Rigidbody> ().isKinematic);
+		Assert.False (Program.Find ("car2").GetComponent<Rigidbody> ().isKinematic);
 	}
 
 	[Fact]
@@ -124,7 +124,7 @@ public class GameplayTests {
 		Assert.False (On ("psnger"));
 		Assert.True (On ("c1d") && On ("c2d") && On ("lv1DropCam"));
 		Assert.Equal (90, Yaw ("c1d"), 1);
-		Assert.False (Host.Find ("prk").GetComponent<Image> ().enabled);
+		Assert.False (Program.Find ("prk").GetComponent<Image> ().enabled);
 		Host.Run ("wait 3");
 		Assert.False (On ("lv1DropCam") || On ("COINGAMEPLAY"));
 		Assert.True (On ("COINCOMPLETE"));
@@ -132,7 +132,7 @@ public class GameplayTests {
 		string output = Host.Run ("wait 1");
 		Assert.Equal (350, PlayerPrefs.GetInt ("coins"));
 		Assert.DoesNotMatch (@"cointext shows \d*[^\d\r\n]", output);
-		Assert.Equal ("350", Host.Find ("cointext").GetComponent<Text> ().text);
+		Assert.Equal ("350", Program.Find ("cointext").GetComponent<Text> ().text);
 		Assert.True (On ("complete"));
 		Assert.Equal (0.0001f, Time.timeScale);
 		Assert.Equal (10, PlayerPrefs.GetInt ("S1"));
@@ -184,17 +184,17 @@ public class GameplayTests {
 	public void Arrow_points_at_the_pickup_then_at_the_drop_off () {
 		Host.Fresh ("level 5", "car 2", "load Gameplay", "wait 0.1");
 		Assert.Equal (45, Yaw ("Arrow"), 1);
-		Assert.False (Host.Find ("checkpoint1").GetComponent<Collider> ().enabled);
+		Assert.False (Program.Find ("checkpoint1").GetComponent<Collider> ().enabled);
 
 		Host.Run ("enter checkpoint", "wait 0.1");
 		Assert.Equal (315, Yaw ("Arrow"), 1);
-		Assert.True (Host.Find ("checkpoint1").GetComponent<Collider> ().enabled);
+		Assert.True (Program.Find ("checkpoint1").GetComponent<Collider> ().enabled);
 	}
 
 	[Fact]
 	public void Hitting_the_crate_removes_it () {
 		Host.Fresh ("level 5", "car 2", "load Gameplay", "wait 0.1", "hit crate", "wait 0.1");
 
-		Assert.Null (Host.Find ("crate"));
+		Assert.Null (Program.Find ("crate"));
 	}
 }

@@ -27,8 +27,4 @@ static class Host {
 		}
 		return output.ToString ();
 	}
-
-	public static GameObject Find (string name) {
-		return Program.Find (name);
-	}
 }

@@ -11,11 +11,11 @@ public class MenuTests {
 	static readonly string[] Widgets = { "title", "socialContext", "status", "coverImage", "iconImage", "callToAction", "callToActionButton" };
 
 	static bool AnyWidgetOn () {
-		return Array.Exists (Widgets, w => Host.Find (w).activeSelf);
+		return Array.Exists (Widgets, w => Program.Find (w).activeSelf);
 	}
 
 	static string Text (string name) {
-		return Host.Find (name).GetComponent<Text> ().text;
+		return Program.Find (name).GetComponent<Text> ().text;
 	}
 
 	[Fact]
@@ -44,13 +44,13 @@ public class MenuTests {
 	[Fact]
 	public void Native_ad_fills_the_panel_unless_ads_are_removed_or_it_fails () {
 		Host.Fresh ("load Main Menu", "wait 0.1");
-		Assert.DoesNotContain (Widgets, w => !Host.Find (w).activeSelf);
+		Assert.DoesNotContain (Widgets, w => !Program.Find (w).activeSelf);
 		Assert.Equal ("Ad for NATIVE_AD_PLACEMENT_ID", Text ("title"));
 		Assert.Equal ("Sponsored: NATIVE_AD_PLACEMENT_ID", Text ("socialContext"));
 		Assert.Equal ("Open NATIVE_AD_PLACEMENT_ID", Text ("callToAction"));
 		Assert.Equal ("", Text ("status"));
-		Assert.NotNull (Host.Find ("coverImage").GetComponent<Image> ().sprite);
-		Assert.NotNull (Host.Find ("iconImage").GetComponent<Image> ().sprite);
+		Assert.NotNull (Program.Find ("coverImage").GetComponent<Image> ().sprite);
+		Assert.NotNull (Program.Find ("iconImage").GetComponent<Image> ().sprite);
 
 		Host.Run ("pref Removeads 1", "load Main Menu", "wait 0.1");
 		Assert.False (AnyWidgetOn ());
@@ -62,7 +62,7 @@ public class MenuTests {
 
 	// The camera's pitch and yaw, and its distance from the car.
 	static void AssertCamera (float yaw) {
-		Transform camera = Host.Find ("Camera").transform;
+		Transform camera = Program.Find ("Camera").transform;
 		Vector3 p = camera.position;
 		Assert.Equal (18.43, camera.rotation.eulerAngles.x, 2);
 		Assert.Equal (yaw, camera.rotation.eulerAngles.y, 2);
