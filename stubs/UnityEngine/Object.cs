@@ -24,7 +24,6 @@ namespace UnityEngine {
 	public class GameObject : Object {
 		public string tag = "Untagged";
 		internal bool active = true;
-		internal bool awoken;
 		internal readonly List<Component> components = new List<Component> ();
 		public Transform transform { get; private set; }
 
@@ -67,7 +66,7 @@ namespace UnityEngine {
 		void Add (Component component) {
 			component.gameObject = this;
 			components.Add (component);
-			if (awoken && active) {
+			if (active) {
 				Engine.Awaken (this);
 			}
 		}
