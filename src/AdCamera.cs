@@ -26,8 +26,9 @@ public class AdCamera : MonoBehaviour {
         {
             currentTranslation = newTranslation;
 			// Turns a fixed 5 degrees about world up through the pivot, only when the touch value
-			// changes. The sign of direction.y picks the way.
-			transform.RotateAround (point, new Vector3(0.0f, 1.0f, 0.0f), 5.0F * (direction.y>=0? 1:-1) );
+			// changes. The sign of direction.y picks the way; zero, the touch lifted, turns nothing.
+			if (direction.y != 0)
+				transform.RotateAround (point, new Vector3(0.0f, 1.0f, 0.0f), 5.0F * (direction.y>=0? 1:-1) );
         }
     }
 }

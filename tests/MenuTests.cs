@@ -77,7 +77,9 @@ public class MenuTests {
 
 		Host.Run ("touch 500 500", "wait 0.1", "touch 500 700", "wait 0.1");
 		AssertCamera (5);
-		Host.Run ("touch 500 300", "wait 0.1", "release");
+		Host.Run ("touch 500 300", "wait 0.1");
+		AssertCamera (0);
+		Host.Run ("release", "wait 0.1");
 		AssertCamera (0);
 	}
 
