@@ -52,7 +52,7 @@ public class GameMain : MonoBehaviour {
 	public GameObject COINCOMPLETE;
 	public static int i;
 	public static bool Nextcheck;
-	int targerTime;
+	int targetTime;
 	public static bool Completecheck = false;
 	public Text TimeDisplay;
 	bool TimeOver = false;
@@ -120,12 +120,12 @@ public class GameMain : MonoBehaviour {
     public Text cointext;
     public static int savecoin;
     public static int coin;
-    int a;
+    int cameraView;
 
 
 	public static bool checks;
 	GameObject Player;
-	bool add;
+	bool adsShown;
 
 	
 	/// <summary>
@@ -190,7 +190,7 @@ public class GameMain : MonoBehaviour {
 
 			print ("level");
 			level1.SetActive (true);
-			targerTime = 190;
+			targetTime = 190;
 			car1.transform.position = new Vector3 (833.66f, -60.52f, 631.29f);
 			Vector3 rot1 = transform.rotation.eulerAngles;
 			rot1.y = -359.857f;
@@ -211,7 +211,7 @@ public class GameMain : MonoBehaviour {
 			print("Leve2");
 
 			level2.SetActive (true);
-			targerTime = 181;
+			targetTime = 181;
 			car1.transform.position = new Vector3 (1711f, -38.4f, 627.03f);
 			Vector3 rot1 = transform.rotation.eulerAngles;
 			rot1.y = 2.544f;
@@ -230,7 +230,7 @@ public class GameMain : MonoBehaviour {
 
 		if (MainMenu.i == 3) {
 			level3.SetActive (true);
-			targerTime = 180;
+			targetTime = 180;
 			car1.transform.position = new Vector3 (1027.1f, -56.79f, 808.1f);
 			Vector3 rot1 = transform.rotation.eulerAngles;
 			rot1.y = -442.21f;
@@ -250,7 +250,7 @@ public class GameMain : MonoBehaviour {
 
 		if (MainMenu.i == 4) {
 			level4.SetActive (true);
-			targerTime = 165;
+			targetTime = 165;
 			car1.transform.position = new Vector3 (834.95f, -67.4f, 688.3f);
 			Vector3 rot1 = transform.rotation.eulerAngles;
 			rot1.y = -378.19f;
@@ -269,7 +269,7 @@ public class GameMain : MonoBehaviour {
 
 		if (MainMenu.i == 5) {
 			level5.SetActive (true);
-			targerTime = 172;
+			targetTime = 172;
 
 			car1.transform.position = new Vector3 (360f, -10.96f, 486f);
 			Vector3 rot1 = transform.rotation.eulerAngles;
@@ -289,7 +289,7 @@ public class GameMain : MonoBehaviour {
 
 		if (MainMenu.i == 6) {
 			level6.SetActive (true);
-			targerTime = 165;
+			targetTime = 165;
 			car1.transform.position = new Vector3 (530.67f, -17.231f, 496.26f);
 			Vector3 rot1 = transform.rotation.eulerAngles;
 			rot1.y = -165.671f;
@@ -308,7 +308,7 @@ public class GameMain : MonoBehaviour {
 
 		if (MainMenu.i == 7) {
 			level7.SetActive (true);
-			targerTime = 180;
+			targetTime = 180;
 			car1.transform.position = new Vector3 (360f, -10.96f, 486f);
 			Vector3 rot1 = transform.rotation.eulerAngles;
 			rot1.y = -439.801f;
@@ -328,7 +328,7 @@ public class GameMain : MonoBehaviour {
 		if (MainMenu.i == 8) {
 
 			level8.SetActive (true);
-			targerTime = 181;
+			targetTime = 181;
 			car1.transform.position = new Vector3 (253.61f, -14.54f, 393.84f);
 			Vector3 rot1 = transform.rotation.eulerAngles;
 			rot1.y = -541.83f;
@@ -347,7 +347,7 @@ public class GameMain : MonoBehaviour {
 
 		if (MainMenu.i == 9) {
 			level9.SetActive (true);
-			targerTime = 210;
+			targetTime = 210;
 			car1.transform.position = new Vector3 (834.95f, -67.4f, 688.3f);
 			Vector3 rot1 = transform.rotation.eulerAngles;
 			rot1.y = -378.19f;
@@ -366,7 +366,7 @@ public class GameMain : MonoBehaviour {
 
 		if (MainMenu.i == 10) {
 			level10.SetActive (true);
-			targerTime = 210;
+			targetTime = 210;
 			car1.transform.position = new Vector3 (425.39f, -11.69f, 722.14f);
 			Vector3 rot1 = transform.rotation.eulerAngles;
 			rot1.y = -50.68f;
@@ -389,7 +389,7 @@ public class GameMain : MonoBehaviour {
             // Levels 11 and up turn Map off, so that object stays active only for levels 1 to 10.
             Map.SetActive(false);
             level11.SetActive(true);
-            targerTime = 200;
+            targetTime = 200;
             car1.transform.position = new Vector3(4378.15f,5055.79f, 1998f);
             Vector3 rot1 = transform.rotation.eulerAngles;
             rot1.y = -903.721f;
@@ -410,7 +410,7 @@ public class GameMain : MonoBehaviour {
         {
             Map.SetActive(false);
             level12.SetActive(true);
-            targerTime = 200;
+            targetTime = 200;
             car1.transform.position = new Vector3(4519.06f, 5052.27f, 1790.52f);
             Vector3 rot1 = transform.rotation.eulerAngles;
             rot1.y = -1082.271f;
@@ -431,7 +431,7 @@ public class GameMain : MonoBehaviour {
         {
             Map.SetActive(false);
             level13.SetActive(true);
-            targerTime = 200;
+            targetTime = 200;
             car1.transform.position = new Vector3(4477.84f, 5038.75f, 2093.5f);
             Vector3 rot1 = transform.rotation.eulerAngles;
             rot1.y = -1262.121f;
@@ -451,7 +451,7 @@ public class GameMain : MonoBehaviour {
         {
             Map.SetActive(false);
             level14.SetActive(true);
-            targerTime = 200;
+            targetTime = 200;
             car1.transform.position = new Vector3(4408.26f, 5032.06f, 1728.42f);
             Vector3 rot1 = transform.rotation.eulerAngles;
             rot1.y = -4.768f;
@@ -472,7 +472,7 @@ public class GameMain : MonoBehaviour {
         {
             Map.SetActive(false);
             level15.SetActive(true);
-            targerTime = 200;
+            targetTime = 200;
             car1.transform.position = new Vector3(4450.8f, 5032.71f, 1674f);
             Vector3 rot1 = transform.rotation.eulerAngles;
             rot1.y = -4.768f;
@@ -491,7 +491,7 @@ public class GameMain : MonoBehaviour {
         if (MainMenu.i == 16) {
             Map.SetActive(false);
             level16.SetActive(true);
-            targerTime = 240;
+            targetTime = 240;
             car1.transform.position = new Vector3(4665.39f, 6363.22f, 1017.29f);
             Vector3 rot1 = transform.rotation.eulerAngles;
             rot1.y = -4.768f;
@@ -502,7 +502,7 @@ public class GameMain : MonoBehaviour {
             rot2.y = -4.768f;
             car2.transform.rotation = Quaternion.Euler(rot2);
             //=======3
-            car3.transform.position = new Vector3(4665.39f, 6363.22f, 1017.29f); ;
+            car3.transform.position = new Vector3(4665.39f, 6363.22f, 1017.29f);
             Vector3 rot3 = transform.rotation.eulerAngles;
             rot3.y = -4.768f;
             car3.transform.rotation = Quaternion.Euler(rot3);
@@ -510,7 +510,7 @@ public class GameMain : MonoBehaviour {
         if (MainMenu.i == 17) {
             Map.SetActive(false);
             level17.SetActive(true);
-            targerTime = 240;
+            targetTime = 240;
             car1.transform.position = new Vector3(4665.39f, 6363.22f, 1017.29f);
             Vector3 rot1 = transform.rotation.eulerAngles;
             rot1.y = -4.768f;
@@ -521,7 +521,7 @@ public class GameMain : MonoBehaviour {
             rot2.y = -4.768f;
             car2.transform.rotation = Quaternion.Euler(rot2);
             //=======3
-            car3.transform.position = new Vector3(4665.39f, 6363.22f, 1017.29f); ;
+            car3.transform.position = new Vector3(4665.39f, 6363.22f, 1017.29f);
             Vector3 rot3 = transform.rotation.eulerAngles;
             rot3.y = -4.768f;
             car3.transform.rotation = Quaternion.Euler(rot3);
@@ -530,7 +530,7 @@ public class GameMain : MonoBehaviour {
         if (MainMenu.i == 18) {
             Map.SetActive(false);
             level18.SetActive(true);
-            targerTime = 250;
+            targetTime = 250;
             car1.transform.position = new Vector3(4477.84f, 5038.75f, 2093.5f);
             Vector3 rot1 = transform.rotation.eulerAngles;
             rot1.y = -1262.121f;
@@ -549,7 +549,7 @@ public class GameMain : MonoBehaviour {
         if (MainMenu.i == 19) {
             Map.SetActive(false);
             level19.SetActive(true);
-            targerTime = 250;
+            targetTime = 250;
             car1.transform.position = new Vector3(4450.8f, 5032.71f, 1674f);
             Vector3 rot1 = transform.rotation.eulerAngles;
             rot1.y = -4.768f;
@@ -568,7 +568,7 @@ public class GameMain : MonoBehaviour {
         if (MainMenu.i == 20) {
             Map.SetActive(false);
             level20.SetActive(true);
-            targerTime = 240;
+            targetTime = 240;
             car1.transform.position = new Vector3(4442.7f, 5032.3f, 1444.24f);
             Vector3 rot1 = transform.rotation.eulerAngles;
             rot1.y = 1f;
@@ -586,9 +586,9 @@ public class GameMain : MonoBehaviour {
         }
        
 
-        // If MainMenu.i matches no level, targerTime stays 0. The countdown then ends at once and
+        // If MainMenu.i matches no level, targetTime stays 0. The countdown then ends at once and
         // the level fails.
-        StartCoroutine (LevelTimeDisplay (targerTime));
+        StartCoroutine (LevelTimeDisplay (targetTime));
 	}
 	
 	// Update is called once per frame
@@ -779,7 +779,7 @@ public class GameMain : MonoBehaviour {
 
 
 		// Completecheck is set elsewhere and cleared here, so this block runs once per completion.
-		// The coin award and the complete panel come later, in w.
+		// The coin award and the complete panel come later, in ShowComplete.
 		if (Completecheck) {
 
 
@@ -787,7 +787,7 @@ public class GameMain : MonoBehaviour {
 			COINGAMEPLAY.SetActive (false);
 			COINCOMPLETE.SetActive (true);
 			print ("complete");
-			StartCoroutine ("w");
+			StartCoroutine ("ShowComplete");
 
 			Sound.SetActive (false);
 			Fail.SetActive (false);
@@ -803,14 +803,14 @@ public class GameMain : MonoBehaviour {
 		}
 
 
-		// Neither TimeOver nor Failed is cleared here, so w2 is started again every frame after a
-		// fail or time-out. Each copy shows the Fail panel after its own 2-second wait, and the
-		// add flag stops the ads from being requested more than once.
+		// Neither TimeOver nor Failed is cleared here, so ShowFail is started again every frame
+		// after a fail or time-out. Each copy shows the Fail panel after its own 2-second wait, and
+		// the adsShown flag stops the ads from being requested more than once.
 		if (TimeOver || Failed) {
 			COINGAMEPLAY.SetActive (false);
 			COINCOMPLETE.SetActive (false);
 			print ("fail");
-			StartCoroutine ("w2");
+			StartCoroutine ("ShowFail");
 			Sound.SetActive (false);
 
 
@@ -938,16 +938,16 @@ public class GameMain : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Toggles a between 0 and 1 on each call.
+	/// Toggles cameraView between 0 and 1 on each call.
 	/// </summary>
 	public void camera()
 	{
-		if (a == 0) {
+		if (cameraView == 0) {
 
-			a = 1;
+			cameraView = 1;
 		} else {
 
-			a = 0;
+			cameraView = 0;
 		}
 	}
     public void More()
@@ -957,10 +957,10 @@ public class GameMain : MonoBehaviour {
     }
 	/// <summary>
 	/// Runs once per completion. It waits 1 second, adds 100 coins to the saved total, shows the
-	/// complete panel and nearly freezes time. The add flag keeps the banner and full-screen ad
-	/// from being requested twice in this scene.
+	/// complete panel and nearly freezes time. The adsShown flag keeps the banner and full-screen
+	/// ad from being requested twice in this scene.
 	/// </summary>
-	IEnumerator w()
+	IEnumerator ShowComplete()
 	{
 		yield return new WaitForSeconds (1f);
 		coin = 100;
@@ -975,13 +975,13 @@ public class GameMain : MonoBehaviour {
 		// timeScale is set to a tiny positive value rather than 0. Coroutines waiting in scaled
 		// time then take effectively forever.
 		Time.timeScale = .0001f ;
-		if (!add) {
+		if (!adsShown) {
 
 			AdsManager.Instance.ShowAdmobLargeBannerAtBottomLeft ();
 
 			AdsManager.Instance.ShowLevelPauseCompleteQuitAds (AdsTypeAndDefaultSetting.levelcomplete);
 
-			add = true;
+			adsShown = true;
 		}
 
 	}
@@ -990,20 +990,20 @@ public class GameMain : MonoBehaviour {
 	/// Shows the fail panel 2 seconds after a time-out or fail and nearly freezes time. This
 	/// coroutine awards no coins.
 	/// </summary>
-	IEnumerator w2()
+	IEnumerator ShowFail()
 	{
 		yield return new WaitForSeconds (2f);
 		Fail.SetActive (true);
 		Sound.SetActive (false);
 		control.SetActive (false);
 		Time.timeScale = .0001f ;
-		if (!add) {
+		if (!adsShown) {
 
 			AdsManager.Instance.ShowAdmobLargeBannerAtBottomLeft ();
 
 			AdsManager.Instance.ShowLevelPauseCompleteQuitAds (AdsTypeAndDefaultSetting.levelcomplete);
 
-			add = true;
+			adsShown = true;
 		}
 
 	}
