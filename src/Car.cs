@@ -8,19 +8,19 @@ using SmartLocalization;
 public class Car : MonoBehaviour {
 
     GameObject Seat;
-    GameObject banch;
+    GameObject bench;
     GameObject pickpoint;
     public static bool checkCamPick = false;
     Animator animp1; Animator animp2;
     Animator animd1; Animator animd2;
     public GameObject c1d; public GameObject c2d;
     GameObject c1p; GameObject c2p;
-    bool p;
+    bool pickupStarted;
     public static bool checkCamDrop;
     bool fill;
-    bool once;
-    bool once1;
-    public UnityEngine.GameObject psnger;
+    bool pickupPending;
+    bool dropPending;
+    public GameObject psnger;
     public UnityEngine.UI.Image prk;
 	// Use this for initialization
 	void Start () {
@@ -29,10 +29,10 @@ public class Car : MonoBehaviour {
         c1p = GameObject.FindGameObjectWithTag("C1P");
         c2p = GameObject.FindGameObjectWithTag("C2P");
         fill = false;
-        once = false;
-        once1 = false;
+        pickupPending = false;
+        dropPending = false;
         Seat = GameObject.FindGameObjectWithTag("seat");
-        banch = GameObject.FindGameObjectWithTag("banch");
+        bench = GameObject.FindGameObjectWithTag("banch");
         animp1 = c1p.GetComponent<Animator>();
         animp2 = c2p.GetComponent<Animator>();
         
@@ -48,28 +48,28 @@ public class Car : MonoBehaviour {
         if(prk.fillAmount==1)
         {
 
-            // once is set only on entering a checkpoint and is cleared here, so the pickup runs a
-            // single time per entry.
-            if (once )
+            // pickupPending is set only on entering a checkpoint and is cleared here, so the pickup
+            // runs a single time per entry.
+            if (pickupPending)
             {
                 checkCamPick = true;
                 GetComponent<Rigidbody>().isKinematic = true;
                 // The car stays kinematic for 8 seconds while the passengers walk to the seat.
                 Invoke("UnFreeze", 8);
                 print("pick point first");
-                // p gates the C1P and C2P trigger handling, so passengers count only after the
-                // pickup has started.
-                p = true;
+                // pickupStarted gates the C1P and C2P trigger handling, so passengers count only
+                // after the pickup has started.
+                pickupStarted = true;
                 animp1.SetBool("walk", true);
                 c1p.transform.LookAt(Seat.transform.position);
                 GameObject.FindWithTag("Player").GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 0);
-                once = false;
+                pickupPending = false;
                 fill = false;
                 prk.fillAmount = 0;
                 pickpoint.SetActive(false);
                 GameObject.FindWithTag("checkpoint").SetActive(false);
             }
-            if(once1)
+            if(dropPending)
             {
 
                 psnger.SetActive(false);
@@ -79,10 +79,10 @@ public class Car : MonoBehaviour {
                 Invoke("UnFreeze", 8);
 
                 c1d.SetActive(true); c2d.SetActive(true);                
-                c1d.transform.LookAt(banch.transform.position);
-                c2d.transform.LookAt(banch.transform.position);
+                c1d.transform.LookAt(bench.transform.position);
+                c2d.transform.LookAt(bench.transform.position);
                 checkCamDrop = true;
-                once1 = false;
+                dropPending = false;
                 fill = false;
                 // Disabling the bar ends drop-off for good. GameMain.Completecheck is set 3
                 // seconds later by complete.
@@ -92,7 +92,7 @@ public class Car : MonoBehaviour {
 	}
     void UnFreeze()
     {
-        once = false;
+        pickupPending = false;
         GetComponent<Rigidbody>().isKinematic = false;
        
     }
@@ -102,20 +102,20 @@ public class Car : MonoBehaviour {
         if (other.gameObject.tag == "checkpoint")
         {
             fill = true;
-            once = true;
+            pickupPending = true;
             other.gameObject.GetComponent<Renderer>().enabled = false;
           
         }
         // This matches by object name, not tag. When the first passenger reaches the car, the
         // second one starts walking.
-        if (other.gameObject.name=="C1P"   && p)
+        if (other.gameObject.name=="C1P"   && pickupStarted)
         {
             c1p.SetActive(false);
             GameObject.FindWithTag("Player").GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 0);
             animp2.SetBool("walk", true);
             c2p.transform.LookAt(Seat.transform.position);
         }
-        if (other.gameObject.name == "C2P" && p)
+        if (other.gameObject.name == "C2P" && pickupStarted)
         {
             c2p.SetActive(false);
             GameObject.FindWithTag("Player").GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 0);
@@ -125,7 +125,7 @@ public class Car : MonoBehaviour {
         if (other.gameObject.tag == "checkpoint1")
         {
             fill = true;
-            once1 = true;
+            dropPending = true;
          
             other.gameObject.GetComponent<Renderer>().enabled = false;
         }
@@ -141,7 +141,7 @@ public class Car : MonoBehaviour {
             // Leaving before the bar fills cancels the pending step and restarts the fill from
             // zero.
             fill = false;
-            once = false;
+            pickupPending = false;
             prk.fillAmount = 0;
             
         }
@@ -150,7 +150,7 @@ public class Car : MonoBehaviour {
         {
             print("AASAS");
             fill = false;
-            once1 = false;
+            dropPending = false;
             prk.fillAmount = 0;
         }
     }
