@@ -9,16 +9,17 @@ public class Destroy : MonoBehaviour {
 	}
 	
 	void OnCollisionEnter (Collision collision) {
-        // Any collision, checkpoint or not, removes this object after the zero-second wait in w.
-        StartCoroutine("w");
+        // Any collision, checkpoint or not, removes this object after the zero-second wait in
+        // DestroyAfterWait.
+        StartCoroutine("DestroyAfterWait");
         print("complete");
         if (collision.gameObject.tag == "checkpoint")
         {
             print("complete");
-            StartCoroutine("w");
+            StartCoroutine("DestroyAfterWait");
         }
 	}
-    IEnumerator w()
+    IEnumerator DestroyAfterWait()
     {
 
         yield return new WaitForSeconds(0f);

@@ -6,8 +6,4 @@ using UnityEngine;
 public class EasyRoads3DTerrainID : MonoBehaviour
 {
 	public string terrainid;
-
-	public EasyRoads3DTerrainID()
-	{
-	}
 }

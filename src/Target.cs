@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Target : MonoBehaviour {
 
-	private GameObject arow;
+	private GameObject arrow;
 	private GameObject checkpoint;
 	private GameObject checkpoint2; 
 	private GameObject checkpoint3;
@@ -25,7 +25,7 @@ public class Target : MonoBehaviour {
 
 		// The arrow is looked up by tag every frame, so an object tagged Arrow must exist whenever
 		// this runs.
-		arow = GameObject.FindWithTag ("Arrow");
+		arrow = GameObject.FindWithTag ("Arrow");
 
 		// Counter value n picks tag "checkpoint" + (n - 1), with 1 using plain "checkpoint"; for
 		// example 3 gives "checkpoint2".
@@ -76,6 +76,6 @@ public class Target : MonoBehaviour {
 		// Outside 1 to 11 the last found checkpoint stays the target; before any match it is null.
 		target = checkpoint.transform;
 
-		arow.transform.LookAt (target);
+		arrow.transform.LookAt (target);
 	}
 }
